@@ -16,7 +16,7 @@ public static class Program {
 	}
 
 	static void Frames(int n) { for (int i = 0; i < n; i++) Engine.Frame(1 / 60f); }
-	static Vector3 ScreenPoint(string name) => Camera.current.WorldToScreenPoint(GameObject.Find(name).transform.position);
+	static Vector3 ScreenPoint(string name) => Camera.main.WorldToScreenPoint(GameObject.Find(name).transform.position);
 
 	public static void Run(string line) {
 		var a = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
@@ -90,7 +90,7 @@ public static class Program {
 			var m = Make("MainMenu").AddComponent<MainMenu>();
 			m.CamCurrent = men.AddComponent<Camera>();
 			men.AddComponent<kameraCev>();
-			(m.CamAbout = Make("About", 100, 0, -10).AddComponent<Camera>()).enabled = false;
+			(m.CamAbout = Make("About", 100, 0, -10, "MainCamera").AddComponent<Camera>()).enabled = false;
 			m.style = new GUIStyle();
 			m.MainM = m.gameObject;
 			m.OptionsM = Button("Options", "OptionsButton", -5, -3);

@@ -114,7 +114,7 @@ public class MainMenu : MonoBehaviour {
 					}
 		}
 		}
-		ray = Camera.current.ScreenPointToRay(Input.mousePosition);
+		ray = Camera.main.ScreenPointToRay(Input.mousePosition);
 		if(Physics.Raycast(ray,out Hit) && Input.GetMouseButton(0)){
 			
 			if(Hit.transform.tag =="OptionsButton"){

@@ -33,9 +33,9 @@ public class GameTests {
 	public void MenuClicksOpenAboutReturnStartAndQuit() {
 		Load(0);
 		Program.Run("click AboutButton");
-		Assert.Equal(Find("About").GetComponent<Camera>(), Camera.current);
+		Assert.Equal(Find("About").GetComponent<Camera>(), Camera.main);
 		Program.Run("click Return");
-		Assert.Equal(Find("Men").GetComponent<Camera>(), Camera.current);
+		Assert.Equal(Find("Men").GetComponent<Camera>(), Camera.main);
 		Program.Run("click Start");
 		Assert.Equal(1, Application.loadedLevel);
 		Load(0);
