@@ -97,7 +97,6 @@ public class MonoBehaviour : Behaviour {
 public class Camera : Behaviour {
 	static IEnumerable<Camera> on => Engine.Active().Select(g => g.GetComponent<Camera>()).Where(c => c != null && c.enabled);
 	public static Camera main => on.FirstOrDefault(c => c.tag == "MainCamera");
-	public static Camera current; // only set while rendering
 	static float unit => Screen.height / 10f;
 	public Vector3 WorldToScreenPoint(Vector3 p) {
 		var c = transform.position;
