@@ -8,8 +8,8 @@ public class kameraCev : MonoBehaviour {
 	Vector3 tempVec;
 	// Use this for initialization
 	void Start () {
-	startIm=(GameObject)GameObject.Find("StartIm");
-	kameGame=(GameObject)GameObject.Find("Men");
+	startIm=GameObject.Find("StartIm");
+	kameGame=GameObject.Find("Men");
 	bizimCam=kameGame.GetComponent<Camera>();
 	tempVec=bizimCam.transform.position;
 		Debug.Log("Yeah we found it , here is its x coordinate " + bizimCam.transform.position.x);
