@@ -122,14 +122,14 @@ public class MainMenu : MonoBehaviour {
 			
 			
 				
-			UnityEngine.Application.Quit();
+			Application.Quit();
 		
 	}else if(Hit.transform.tag =="START"){
 			Application.LoadLevel(1);
 			
 	}else if(Hit.transform.tag =="Quit"){
 	
-					UnityEngine.Application.Quit();
+					Application.Quit();
 				
 		}else if(Hit.transform.tag =="OyunHak"){
 			CamAbout.enabled=true;
