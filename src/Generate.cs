@@ -14,14 +14,14 @@ public class Generate : MonoBehaviour {
 	public string timespend="Time : ";
 	public string scoreval="Score :  ";
 	private float zaman=(int)Time.timeSinceLevelLoad;
-	private float fora=8f;
-	private float forb=65f;
+	private float atarlikusDelay=8f;
+	private float atarlikusRate=65f;
 	// Use this for initialization
 	void Start () {				
 		InvokeRepeating ("engelYarat",1.00f,1.50f);
 		InvokeRepeating ("bulut1s",3.00f,2.50f);		
 		InvokeRepeating ("bulut2s",5.00f,3.50f);	
-		InvokeRepeating ("atarlikusMetot",fora,forb);
+		InvokeRepeating ("atarlikusMetot",atarlikusDelay,atarlikusRate);
 		InvokeRepeating ("rüzgar",40f,40f);
 		style.fontSize=(int)(Screen.dpi/10f);
 	
@@ -103,7 +103,7 @@ public class Generate : MonoBehaviour {
 		}
 	void atarliKusArttir(){
 		if(zaman%40==0 ){
-			forb=forb+0.5f;
+			atarlikusRate=atarlikusRate+0.5f;
 			} 
 		}
 
