@@ -41,9 +41,9 @@ public Vector2 ziplamaGucu = new Vector2(0, 300);
 			
 	}
 
-	void OnCollisionEnter2D(Collision2D Kus){
+	void OnCollisionEnter2D(Collision2D collision){
 		Die();
-		if(Kus.gameObject.tag != "Kus" && engel.gameObject.tag == "Engel") {
+		if(collision.gameObject.tag != "Kus" && engel.gameObject.tag == "Engel") {
 		
 		}
 		
